@@ -1,0 +1,90 @@
+using System.Collections;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace Hand.Fendevio.Lambda.Print {
+	/// <summary>
+	/// A print job: every page of every draw class, in order.
+	/// </summary>
+	public class PrintClass {
+
+		protected ArrayList drawClasses = new ArrayList();
+		private DataManager dataManager;
+		private string id;
+
+		public PrintClass(string id_, DataManager dm_) {
+			this.id = id_;
+			this.dataManager = dm_;
+		}
+
+		public ArrayList DrawClasses {
+			get {
+				return this.drawClasses;
+			}
+		}
+
+		public DataManager DataManager {
+			get {
+				return this.dataManager;
+			}
+		}
+
+		public int PageCount {
+			get {
+				int count = 0;
+				foreach (DrawClass drawClass in this.drawClasses)
+					count += drawClass.PageCount;
+				return count;
+			}
+		}
+
+		/// <summary>
+		/// The draw class and its page number for page index_ (0-based) of the job.
+		/// </summary>
+		public DrawClass FindPage(int index_, out int pageNo_) {
+			foreach (DrawClass drawClass in this.drawClasses) {
+				if (index_ < drawClass.PageCount) {
+					pageNo_ = index_ + 1;
+					return drawClass;
+				}
+				index_ -= drawClass.PageCount;
+			}
+			pageNo_ = 0;
+			return null;
+		}
+
+		public PrintDocument CreateDocument() {
+			PrintDocument document = new PrintDocument();
+			document.DocumentName = this.id;
+			int index = 0;
+			document.BeginPrint += (sender, e) => index = 0;
+			document.QueryPageSettings += (sender, e) => {
+				int pageNo;
+				e.PageSettings.Landscape = this.FindPage(index, out pageNo).Landscape;
+			};
+			document.PrintPage += (sender, e) => {
+				int pageNo;
+				this.FindPage(index, out pageNo).DrawPage(e.Graphics, pageNo);
+				index++;
+				e.HasMorePages = index < this.PageCount;
+			};
+			foreach (PaperSize size in document.PrinterSettings.PaperSizes) {
+				if (size.Kind == PaperKind.A4)
+					document.DefaultPageSettings.PaperSize = size;
+			}
+			return document;
+		}
+
+		public void Preview() {
+			using (PrintPreviewDialog dialog = new PrintPreviewDialog()) {
+				dialog.Document = this.CreateDocument();
+				dialog.WindowState = FormWindowState.Maximized;
+				dialog.ShowDialog();
+			}
+		}
+
+		public void Print() {
+			this.CreateDocument().Print();
+		}
+	}
+}
