@@ -2,11 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
-using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
 namespace Hand.Fendevio.Sozok25
