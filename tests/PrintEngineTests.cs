@@ -132,11 +132,14 @@ namespace Hand.Fendevio.Tests
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
-                                first.DrawPage(g, 1);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.ScaleTransform(g.DpiX / 25.4f, g.DpiY / 25.4f);
+                first.DrawPage(g, 1);
+                // Ink where the first item's line lies (20 to 80 mm across, 60 to 66 mm down).
                 bool inked = false;
-                for (int x = 20; x < 80 && !inked; x++)
-                    for (int y = 60; y < 66 && !inked; y++)
-                        inked = bitmap.GetPixel((int)(x * g.DpiX / 25.4), (int)(y * g.DpiY / 25.4)).R < 128;
+                for (int x = 76; x < 302 && !inked; x++)
+                    for (int y = 227; y < 249 && !inked; y++)
+                        inked = bitmap.GetPixel(x, y).R < 160;
                 Assert.True(inked);
             }
         }

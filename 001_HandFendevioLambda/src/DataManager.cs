@@ -46,7 +46,7 @@ namespace Hand.Fendevio.Lambda {
 
 	/// <summary>
 	/// Holds a return's tables (T) and its field values (DataItem by field name). A data file is
-	/// one XML file with its schema: T's tables and a table DataItem(FieldName, Data).
+	/// one XML file with its schema: T's tables that hold rows and a table DataItem(FieldName, Data).
 	/// </summary>
 	public class DataManager {
 
@@ -124,7 +124,12 @@ namespace Hand.Fendevio.Lambda {
 		}
 
 		public void Save(string path_) {
-			DataSet ds = this.t.Copy();
+			// Tables without rows are left out; Load leaves them empty.
+			DataSet ds = new DataSet(this.t.DataSetName);
+			foreach (DataTable source in this.t.Tables) {
+				if (source.Rows.Count > 0)
+					ds.Tables.Add(source.Copy());
+			}
 			DataTable table = ds.Tables.Add(ItemTableName);
 			table.Columns.Add("FieldName", typeof(string));
 			table.Columns.Add("Data", typeof(string));

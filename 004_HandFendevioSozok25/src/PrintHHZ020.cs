@@ -2,7 +2,6 @@ using System;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25.Print;
-using Hand.Fendevio.Sozok25.Acq;
 using Hand.Fendevio.Sozok25.Com;
 using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25.Print;
-using Hand.Fendevio.Sozok25.Acq;
 using Hand.Fendevio.Sozok25.Com;
 using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 

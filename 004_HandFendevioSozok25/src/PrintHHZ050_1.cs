@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Hand.Fendevio.Lambda;
-using DB=Hand.Fendevio.Sozok25.DB;
+using DB=Hand.Fendevio.Sozok25.Com.APP.DB;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25.Print;
 

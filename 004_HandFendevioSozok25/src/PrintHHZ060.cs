@@ -1,6 +1,6 @@
 using System;
 using Hand.Fendevio.Lambda;
-using DB=Hand.Fendevio.Sozok25.DB;
+using DB=Hand.Fendevio.Sozok25.Com.APP.DB;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25.Print;
 

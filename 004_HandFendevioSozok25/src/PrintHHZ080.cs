@@ -1,5 +1,5 @@
 using Hand.Fendevio.Lambda;
-using DB=Hand.Fendevio.Sozok25.DB;
+using DB=Hand.Fendevio.Sozok25.Com.APP.DB;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25.Print;
 

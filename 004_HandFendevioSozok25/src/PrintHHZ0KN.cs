@@ -1,5 +1,6 @@
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Sozok25.Print;
+using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Hand.Fendevio.Sozok25.Print;
+using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 
 namespace Hand.Fendevio.Sozok25
 {

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Hand.Fendevio.Sozok25.Print;
+using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.Lambda.SystemInfo;
-using Hand.Fendevio.Lambda.MessageControl;
 
 
 namespace Hand.Fendevio.Sozok25

@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Lambda {
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.MinimizeBox = this.MaximizeBox = false;
-			this.labelProductName.Font = new Font(this.Font.FontFamily, 14);
+			this.labelProductName.Font = new Font(this.Font.FontFamily, 12, FontStyle.Bold);
 			this.labelProductName.SetBounds(24, 20, 660, 32);
 			this.labelProductVersion.SetBounds(24, 60, 660, 24);
 			this.labelCopyRight.SetBounds(24, 88, 660, 24);
@@ -47,12 +47,15 @@ namespace Hand.Fendevio.Lambda {
 			}
 		}
 
+		private string productVersion;
+
 		public new string ProductVersion {
 			get {
-				return this.labelProductVersion.Text;
+				return this.productVersion;
 			}
 			set {
-				this.labelProductVersion.Text = value;
+				this.productVersion = value;
+				this.labelProductVersion.Text = "バージョン " + value;
 			}
 		}
 

@@ -163,12 +163,10 @@ namespace Hand.Fendevio.Lambda.Print {
 		}
 
 		/// <summary>
-		/// Draws page pageNo_ onto g_, in mm from its top left (a scale rather than the mm page unit,
-		/// in which Mono draws no text).
+		/// Draws page pageNo_ onto g_, whose world units are mm from the top left of the paper (set
+		/// by a scale: Mono draws no text in the mm page unit).
 		/// </summary>
 		public void DrawPage(Graphics g_, int pageNo_) {
-			g_.PageUnit = GraphicsUnit.Pixel;
-			g_.ScaleTransform(g_.DpiX / 25.4f, g_.DpiY / 25.4f);
 			foreach (OutRecClass outrec in this.EditPage(pageNo_))
 				outrec.Draw(g_, PrintFont);
 		}

@@ -97,7 +97,7 @@ namespace Hand.Fendevio.Lambda.Print {
 		public void Draw(Graphics g_, FontFamily family_) {
 			if (!this.IsPrint || this.PrintText.Length == 0)
 				return;
-			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
+			StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
 			format.Alignment = this.FieldName.Align == "right" ? StringAlignment.Far
 				: this.FieldName.Align == "center" ? StringAlignment.Center : StringAlignment.Near;
 			// g_ draws in mm (DrawClass.DrawPage); the size in pt becomes mm.

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -7,6 +8,8 @@ namespace Hand.Fendevio.Lambda.Print {
 	/// A print job: every page of every draw class, in order.
 	/// </summary>
 	public class PrintClass {
+
+		private const int PageDpi = 200;
 
 		protected ArrayList drawClasses = new ArrayList();
 		private DataManager dataManager;
@@ -64,7 +67,19 @@ namespace Hand.Fendevio.Lambda.Print {
 			};
 			document.PrintPage += (sender, e) => {
 				int pageNo;
-				this.FindPage(index, out pageNo).DrawPage(e.Graphics, pageNo);
+				DrawClass drawClass = this.FindPage(index, out pageNo);
+				// Mono misplaces text drawn on a printer's Graphics, so the page is drawn on a bitmap
+				// (PageBounds count hundredths of an inch) and the bitmap is printed.
+				using (Bitmap page = new Bitmap(e.PageBounds.Width * PageDpi / 100, e.PageBounds.Height * PageDpi / 100)) {
+					page.SetResolution(PageDpi, PageDpi);
+					using (Graphics g = Graphics.FromImage(page)) {
+						g.Clear(Color.White);
+						g.PageUnit = GraphicsUnit.Pixel;
+						g.ScaleTransform(PageDpi / 25.4f, PageDpi / 25.4f);
+						drawClass.DrawPage(g, pageNo);
+					}
+					e.Graphics.DrawImage(page, e.PageBounds);
+				}
 				index++;
 				e.HasMorePages = index < this.PageCount;
 			};
