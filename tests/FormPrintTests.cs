@@ -1,0 +1,156 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+using Hand.Fendevio.Sozok25;
+using Hand.Fendevio.Sozok25.Print;
+using Xunit;
+using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
+
+namespace Hand.Fendevio.Tests
+{
+    public class FormPrintTests
+    {
+        /// <summary>The sample data file, loaded as the program loads a FILE.</summary>
+        private static DB Sample()
+        {
+            DataManager dm = new DataManager(new DB());
+            dm.Load(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../samples/sozoku-sample.fdd"));
+            return (DB)dm.T;
+        }
+
+        private static DrawClass Draw(SozokuPrintClass print, int index = 0)
+        {
+            return (DrawClass)print.DrawClasses[index];
+        }
+
+        [Theory]
+        [InlineData("KSA020", 4, "KSA020_D_1_C6", "土地")]
+        [InlineData("KSA030", 2, "KSA030_D_1_C17", "修正申告の理由: 財産の計上漏れ")]
+        [InlineData("KZTPS1", 4, "KZTPS1_D_1_C2", "相続 花子")]
+        [InlineData("KZTPS2", 4, "KZTPS2_D_1_C3", "KZTPS21 の特例")]
+        [InlineData("KZTPZ1", 4, "KZTPZ1_D_1_C3", "KZTPZ11 の特例")]
+        [InlineData("KZTPZ2", 4, "KZTPZ2_D_1_C3", "KZTPZ21 の特例")]
+        [InlineData("KZYUZO", 2, "KZYUZO_D_1_C3", "相続 花子")]
+        [InlineData("HEIGYO", 2, "HEIGYO_D_1_C101", "業種 1")]
+        [InlineData("KZDIRS", 2, "KZDIRS_D_1_C38", "相続 一郎")]
+        [InlineData("KZDIRZ", 2, "KZDIRZ_D_1_C38", "相続 一郎")]
+        [InlineData("KZDIS2", 2, "KZDIS2_D_1_C38", "相続 一郎")]
+        [InlineData("KZDIZ2", 2, "KZDIZ2_D_1_C38", "相続 一郎")]
+        [InlineData("DATLST", 1, "DATLST_D_1_FileName", "sample1.fdd")]
+        public void EachFormPrintsTheSampleRecords(string id, int pages, string field, string firstText)
+        {
+            SozokuPrintClass print = new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass(id);
+            Assert.Equal(pages, print.PageCount);
+            Assert.Equal(firstText, SozokuData.Texts(Draw(print), 1, field)[0]);
+        }
+
+        [Fact]
+        public void Ksa020PrintsChosenHeirsBreakdownsInOrderThreeAPage()
+        {
+            DB db = Sample();
+            PrintKSA020 print = (PrintKSA020)new PrintSozoku(db, new MessageManager()).CreatePrintClass("KSA020");
+            // Heirs 1 and 2 have C92=1; heir 1 has two KSA0201 rows, in C1 then C4 order.
+            Assert.Equal(new[] { 1, 1, 2 }, print.DrawClasses.Cast<DrawClass>().Select(d => (int)d.DataRows[0][0]["C2"]));
+            DrawClass first = Draw(print);
+            // Four breakdown rows (a fifth, empty, is trimmed) in C5 order: two pages.
+            Assert.Equal(2, first.PageCount);
+            Assert.Equal(new[] { "(4)", "" , "" }, SozokuData.Texts(first, 2, "KSA020_D_2_C118"));
+            Assert.Equal("5", SozokuData.Texts(first, 1, "KSA020_D_1_C15")[0]);
+            Assert.Equal("（修正）", SozokuData.Texts(Draw(print, 2), 1, "PRINT_SYUSEI")[0]);
+
+            foreach (DataRow row in db.Tables["KZYUZO1"].Rows)
+                row["C92"] = 0;
+            PrintKSA020 empty = (PrintKSA020)new PrintSozoku(db, new MessageManager()).CreatePrintClass("KSA020");
+            Assert.Single(empty.DrawClasses);
+            Assert.Equal(1, empty.PageCount);
+            Assert.Empty(SozokuData.Texts(Draw(empty), 1, "KSA020_D_1_C6"));
+        }
+
+        [Fact]
+        public void Ksa030PrintsHeirsMarkedShuseiAndItsZeroRulesFollowEachHeir()
+        {
+            DB db = Sample();
+            db.Tables["KSA0302"].Rows[0]["C101"] = 5m;
+            db.Tables["KSA0302"].Rows[0]["C201"] = 0m;
+            db.Tables["KSA0302"].Rows[1]["C101"] = 0m;
+            db.Tables["KSA0302"].Rows[1]["C201"] = 0m;
+            SozokuPrintClass print = new PrintSozoku(db, new MessageManager()).CreatePrintClass("KSA030");
+            DrawClass draw = Draw(print);
+            Assert.Equal(2, (int)draw.DataRows[0][0]["C2"]);
+            Assert.Single(print.DrawClasses);
+            Assert.Equal(new[] { "" }, SozokuData.Texts(draw, 1, "KSA030_D_2_C201"));
+            Assert.Equal(new[] { "0" }, SozokuData.Texts(draw, 2, "KSA030_D_2_C201"));
+            // The header prints on the first page only, except C17.
+            Assert.Equal(new[] { "" }, SozokuData.Texts(draw, 2, "KSA030_D_1_C101"));
+            Assert.Equal("修正申告の理由: 財産の計上漏れ", SozokuData.Texts(draw, 2, "KSA030_D_1_C17")[0]);
+        }
+
+        [Fact]
+        public void KzyuzoPrintsFiveRowsAPageWithBlankLastLines()
+        {
+            SozokuPrintClass print = new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass("KZYUZO");
+            DrawClass draw = Draw(print);
+            Assert.Equal(new[] { "適用しない", "適用する", "", "", "" }, SozokuData.Texts(draw, 2, "KZYUZO_D_1_C93"));
+            Assert.Equal(new[] { "配偶者", "", "", "", "" }, SozokuData.Texts(draw, 1, "KZYUZO_D_2_C5"));
+            Assert.Equal(new[] { "長女" }, SozokuData.Texts(draw, 1, "KZYUZO_D_3_C5").Where(t => t != "").ToArray());
+            Assert.Equal(new[] { "2" }, SozokuData.Texts(draw, 2, "PRINT_PageNo"));
+        }
+
+        [Fact]
+        public void KztPagesAddAContinuationPageOnlyWhenOverflowColumnsHoldText()
+        {
+            DB db = Sample();
+            Assert.Equal(new[] { "KZTPS1", "KZTS12", "KZTS13", "KZTS14" },
+                new PrintSozoku(db, new MessageManager()).CreatePrintClass("KZTPS1").DrawClasses.Cast<DrawClass>().Select(d => d.ID));
+            DataRow row = db.Tables["KZTPS11"].Rows[0];
+            for (int c = 63; c <= 76; c++)
+                row["C" + c] = "";
+            Assert.Equal(3, new PrintSozoku(db, new MessageManager()).CreatePrintClass("KZTPS1").DrawClasses.Count);
+        }
+
+        [Fact]
+        public void HeigyoDropsTheSecondDecimalZeroAndBlanksZerosOfFilledGroups()
+        {
+            DB db = Sample();
+            DataRow filled = db.Tables["HEIGYO1"].Select("C10=1")[0];
+            filled["C201"] = 12.5m;
+            filled["C103"] = 0m;
+            DataRow empty = db.Tables["HEIGYO1"].Select("C10=2")[0];
+            foreach (string c in new[] { "C101", "C102" })
+                empty[c] = "";
+            foreach (string c in new[] { "C103", "C104", "C105", "C106" })
+                empty[c] = 0m;
+            DrawClass draw = Draw(new PrintSozoku(db, new MessageManager()).CreatePrintClass("HEIGYO"));
+            Assert.Equal("12.5", SozokuData.Texts(draw, 1, "HEIGYO_D_1_C201")[0]);
+            Assert.Equal(new[] { "", "0" }, SozokuData.Texts(draw, 1, "HEIGYO_D_1_C103").Take(2));
+        }
+
+        [Fact]
+        public void KzdirsHidesANobodyGroupWhoseCountsAddToZero()
+        {
+            DrawClass draw = Draw(new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass("KZDIRS"));
+            // Row 1: C42 to C44 add to 1, C46 to C48 to 0, C50 is empty.
+            Assert.Single(SozokuData.Texts(draw, 1, "KZDIRS_D_1_C41"));
+            Assert.Empty(SozokuData.Texts(draw, 1, "KZDIRS_D_1_C45"));
+            Assert.Equal(new[] { "氏名" }, SozokuData.Texts(draw, 2, "KZDIRS_D_1_C50").Where(t => t == "氏名"));
+            Assert.Empty(SozokuData.Texts(draw, 1, "KZDIRS_D_1_C50").Where(t => t == "氏名"));
+        }
+
+        [Fact]
+        public void TestModePrintsKsa020sPatternThroughOnEditData()
+        {
+            PrintSozoku printSozoku = new PrintSozoku(new DB(), new MessageManager()) { IsTest = true };
+            SozokuPrintClass print = printSozoku.CreatePrintClass("KSA020");
+            DrawClass draw = Draw(print);
+            Assert.Equal(1, print.PageCount);
+            Assert.Equal(new[] { "999,999,999", "999,999,999", "999,999,999" }, SozokuData.Texts(draw, 1, "KSA020_D_2_C119"));
+            Assert.Equal("999,999", SozokuData.Texts(draw, 1, "KSA020_D_2_C123")[0]);
+            Assert.Empty(SozokuData.Texts(draw, 1, "PRINT_SYUSEI"));
+            Assert.Equal(new[] { "KSA020_D_1_C6" }, SozokuData.Texts(draw, 1, "KSA020_D_1_C6"));
+            Assert.Equal("999,999,999", SozokuData.Texts(draw, 1, "KSA020_D_1_C101")[0]);
+        }
+    }
+}
