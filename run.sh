@@ -2,7 +2,7 @@
 # Starts Sozok25.exe with what it needs on a fresh machine: the Debian packages (Mono, cups with
 # cups-pdf, fonts with Japanese glyphs), a build when there is none, cupsd with the cups-pdf
 # queue PDF as the default printer, and a virtual display when DISPLAY is not set.
-# Usage: ./run.sh version | preview FORMID FILE [--test] | print FORMID FILE [--test]
+# Usage: ./run.sh version | convert | amend | preview FORMID FILE [--test] | print FORMID FILE [--test]
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 source "$here/install-deps.sh"

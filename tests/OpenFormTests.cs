@@ -45,6 +45,22 @@ namespace Hand.Fendevio.Tests
             return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r[column]).ToArray();
         }
 
+        /// <summary>Runs the action, closing the message box it shows; true when it showed one.</summary>
+        public static bool ShowsMessage(Action action)
+        {
+            bool messageShown = false;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SimpleMessage");
+                if (box != null) { messageShown = true; box.Close(); }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return messageShown;
+        }
+
         private class OpenForm : FormOpenBase
         {
             public UserControlDataList List { get { return userControlDataList1; } }
@@ -125,17 +141,7 @@ namespace Hand.Fendevio.Tests
                 form.Show();
                 Assert.Equal(new[] { "current.fdd" }, Listed(form.List));
 
-                bool messageShown = false;
-                Timer timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SimpleMessage");
-                    if (box != null) { messageShown = true; box.Close(); }
-                };
-                timer.Start();
-                form.Click("Open");
-                timer.Stop();
-                Assert.True(messageShown);
+                Assert.True(ShowsMessage(() => form.Click("Open")));
                 Assert.True(form.Visible);
 
                 ((ListView)form.List.Controls[0]).Items[0].Selected = true;
