@@ -106,7 +106,18 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class UltraToolbarsManager : Component, ISupportInitialize
     {
-        private readonly ToolStrip strip = new ToolStrip();
+        /// <summary>
+        /// A tool strip that keeps the height of its font when the form scales.
+        /// </summary>
+        private class Strip : ToolStrip
+        {
+            protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified)
+            {
+                base.ScaleControl(new System.Drawing.SizeF(factor.Width, 1f), specified);
+            }
+        }
+
+        private readonly ToolStrip strip = new Strip();
         private Control container;
 
         public event ToolClickEventHandler ToolClick;
