@@ -11,9 +11,6 @@ namespace Hand.Fendevio.Lambda {
 
 		public FormOptionSetting() {
 			this.Text = "オプション設定";
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MinimizeBox = this.MaximizeBox = false;
 			this.ClientSize = new System.Drawing.Size(320, 240);
 			Label columns = new Label();
 			columns.Text = "一覧に表示する項目";
@@ -22,17 +19,8 @@ namespace Hand.Fendevio.Lambda {
 			this.checkedListBox_Columns.SetBounds(12, 36, 296, 110);
 			this.checkBox_PropertyPanel.Text = "プロパティを表示する";
 			this.checkBox_PropertyPanel.SetBounds(12, 156, 296, 24);
-			Button ok = new Button();
-			ok.Text = "OK";
-			ok.DialogResult = DialogResult.OK;
-			ok.SetBounds(124, 200, 88, 28);
-			Button cancel = new Button();
-			cancel.Text = "キャンセル";
-			cancel.DialogResult = DialogResult.Cancel;
-			cancel.SetBounds(220, 200, 88, 28);
-			this.Controls.AddRange(new Control[] { columns, this.checkedListBox_Columns, this.checkBox_PropertyPanel, ok, cancel });
-			this.AcceptButton = ok;
-			this.CancelButton = cancel;
+			this.Controls.AddRange(new Control[] { columns, this.checkedListBox_Columns, this.checkBox_PropertyPanel });
+			DialogButtons.Add(this, "OK", 308, 200);
 		}
 	}
 }

@@ -17,9 +17,6 @@ namespace Hand.Fendevio.Lambda {
 		/// <param name="isOldWorkDirectory_">true when the list shows last year's folder.</param>
 		public FormSearch(bool isOldWorkDirectory_) {
 			this.Text = isOldWorkDirectory_ ? "前年度データの検索" : "データの検索";
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MinimizeBox = this.MaximizeBox = false;
 			this.ClientSize = new System.Drawing.Size(420, 170);
 			Label name = new Label();
 			name.Text = "ファイル名";
@@ -36,17 +33,8 @@ namespace Hand.Fendevio.Lambda {
 			to.Text = "～";
 			to.SetBounds(254, 8, 20, 20);
 			this.panel_LastWriteTime.Controls.AddRange(new Control[] { this.checkBox_LastWriteTime, this.dateTimePicker_From, to, this.dateTimePicker_To });
-			Button ok = new Button();
-			ok.Text = "検索";
-			ok.DialogResult = DialogResult.OK;
-			ok.SetBounds(224, 130, 88, 28);
-			Button cancel = new Button();
-			cancel.Text = "キャンセル";
-			cancel.DialogResult = DialogResult.Cancel;
-			cancel.SetBounds(320, 130, 88, 28);
-			this.Controls.AddRange(new Control[] { name, this.textBox_FileName, this.panel_LastWriteTime, ok, cancel });
-			this.AcceptButton = ok;
-			this.CancelButton = cancel;
+			this.Controls.AddRange(new Control[] { name, this.textBox_FileName, this.panel_LastWriteTime });
+			DialogButtons.Add(this, "検索", 408, 130);
 		}
 
 		/// <summary>
