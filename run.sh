@@ -7,8 +7,13 @@ set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
 source "$here/install-deps.sh"
 [ -f "$here/bin/Sozok25.exe" ] || dotnet build "$here/Fendevio.slnx" -v q
-lpstat -r >/dev/null 2>&1 || { /usr/sbin/cupsd; sleep 1; }
-lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+# lpstat -r exits 0 even when it answers "scheduler is not running": judge by its answer.
+running() { lpstat -r 2>/dev/null | grep -qx 'scheduler is running'; }
+if ! running; then
+  /usr/sbin/cupsd
+  for _ in $(seq 50); do running && break; sleep 0.2; done
+fi
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
 lpstat -d 2>/dev/null | grep -q ': PDF$' || lpoptions -d PDF >/dev/null
 if [ -z "${DISPLAY:-}" ]; then
   exec xvfb-run -a mono "$here/bin/Sozok25.exe" "$@"

@@ -13,11 +13,11 @@ namespace Hand.Fendevio.Tests
 {
     public class FormPrintTests
     {
-        /// <summary>The sample data file, loaded as the program loads a FILE.</summary>
-        private static DB Sample()
+        /// <summary>A sample data file, loaded as the program loads a FILE.</summary>
+        private static DB Sample(string file = "sozoku-sample.fdd")
         {
             DataManager dm = new DataManager(new DB());
-            dm.Load(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../samples/sozoku-sample.fdd"));
+            dm.Load(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../samples", file));
             return (DB)dm.T;
         }
 
@@ -39,12 +39,19 @@ namespace Hand.Fendevio.Tests
         [InlineData("KZDIRZ", 2, "KZDIRZ_D_1_C38", "相続 一郎")]
         [InlineData("KZDIS2", 2, "KZDIS2_D_1_C38", "相続 一郎")]
         [InlineData("KZDIZ2", 2, "KZDIZ2_D_1_C38", "相続 一郎")]
-        [InlineData("DATLST", 1, "DATLST_D_1_FileName", "sample1.fdd")]
         public void EachFormPrintsTheSampleRecords(string id, int pages, string field, string firstText)
         {
             SozokuPrintClass print = new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass(id);
             Assert.Equal(pages, print.PageCount);
             Assert.Equal(firstText, SozokuData.Texts(Draw(print), 1, field)[0]);
+        }
+
+        [Fact]
+        public void AFormWithNothingToPrintThrowsBeforePrinting()
+        {
+            PrintSozoku print = new PrintSozoku(Sample("yamada-2024.fdd"), new MessageManager());
+            LambdaException e = Assert.Throws<LambdaException>(() => print.Print("KSA030"));
+            Assert.Equal("帳票 KSA030 に印刷するページがありません。", e.Message);
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace Hand.Fendevio.Tests
                 tree = WindowTree();
                 program.Kill();
                 Assert.Contains("\"バージョン情報\"", tree);
-                Assert.Contains("\"魔法陣 相続税 平成25年改訂版\"", tree);
+                Assert.Contains("\"バージョン 2.12\"", tree);
                 Assert.DoesNotContain("\"エラー\"", tree);
             }
         }

@@ -116,24 +116,24 @@ namespace Hand.Fendevio.Sozok25
         public void Preview(string id_)
         {
             SozokuPrintClass print = CreatePrintClass(id_);
-            if (HasPages(print, id_))
-                print.Preview();
+            RequirePages(print, id_);
+            print.Preview();
         }
 
         public void Print(string id_)
         {
             SozokuPrintClass print = CreatePrintClass(id_);
-            if (HasPages(print, id_))
-                print.Print();
+            RequirePages(print, id_);
+            print.Print();
         }
 
-        private bool HasPages(SozokuPrintClass print_, string id_)
+        /// <summary>
+        /// Throws when form id_ has no page to print.
+        /// </summary>
+        private void RequirePages(SozokuPrintClass print_, string id_)
         {
-            if (print_.PageCount > 0)
-                return true;
-            MessageManager.SimpleMessageShow("印刷", "印刷するページがありません。",
-                "帳票 " + id_ + " に印刷するデータがありません。", "PrintSozoku", MessageIconType.Error);
-            return false;
+            if (print_.PageCount == 0)
+                throw new LambdaException("帳票 " + id_ + " に印刷するページがありません。", null);
         }
     }
 }

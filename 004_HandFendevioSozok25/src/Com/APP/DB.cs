@@ -700,18 +700,5 @@ namespace Hand.Fendevio.Sozok25.Com.APP
             public int C71 { get { return (int)this["C71"]; } }
             public int C72 { get { return (int)this["C72"]; } }
         }
-
-        public class DATLST1DataTable : TypedTable<DATLST1Row> { }
-
-        public class DATLST1Row : DataRow
-        {
-            internal DATLST1Row(DataRowBuilder builder) : base(builder) { }
-            public string FileName { get { return (string)this["FileName"]; } }
-            public string NameKana { get { return (string)this["NameKana"]; } }
-            public string SinkokuKind { get { return (string)this["SinkokuKind"]; } }
-            public string Memo { get { return (string)this["Memo"]; } }
-            public string JigyoNendo { get { return (string)this["JigyoNendo"]; } }
-            public string LastWriteTime { get { return (string)this["LastWriteTime"]; } }
-        }
     }
 }
