@@ -1,6 +1,7 @@
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Sozok25;
@@ -69,6 +70,12 @@ namespace Hand.Fendevio.Tests
                 Assert.Equal(new[] { false, true, true, true }, form.List.Columns.Select(c => c.IsUse));
                 Assert.Equal(Work, form.Folder);
                 Assert.Equal(new[] { "a.fdd" }, Listed(form));
+
+                // No list column shows the file name; the property panel of the chosen file does.
+                ListView[] views = form.List.Controls.OfType<ListView>().ToArray();
+                Assert.DoesNotContain("ファイル名", views[0].Columns.Cast<ColumnHeader>().Select(c => c.Text));
+                views[0].Items[0].Selected = true;
+                Assert.Equal(new[] { "ファイル名", "a.fdd" }, new[] { views[1].Items[0].Text, views[1].Items[0].SubItems[1].Text });
             }
         }
 

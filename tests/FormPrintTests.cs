@@ -55,6 +55,19 @@ namespace Hand.Fendevio.Tests
         }
 
         [Fact]
+        public void ADateKeepsItsDayThroughSaveAndLoad()
+        {
+            string path = Path.GetTempFileName();
+            new DataManager(Sample()).Save(path);
+            string text = File.ReadAllText(path);
+            DB loaded = new DB();
+            new DataManager(loaded).Load(path);
+            File.Delete(path);
+            Assert.Contains("<C11>2012-10-01T00:00:00</C11>", text);
+            Assert.Equal(new System.DateTime(2012, 10, 1), ((DB.HHZ0101Row)loaded.Tables["HHZ0101"].Select("C1=1")[0]).C11);
+        }
+
+        [Fact]
         public void Ksa020PrintsChosenHeirsBreakdownsInOrderThreeAPage()
         {
             DB db = Sample();
@@ -65,6 +78,7 @@ namespace Hand.Fendevio.Tests
             // Four breakdown rows (a fifth, empty, is trimmed) in C5 order: two pages.
             Assert.Equal(2, first.PageCount);
             Assert.Equal(new[] { "(4)", "" , "" }, SozokuData.Texts(first, 2, "KSA020_D_2_C118"));
+            Assert.Equal("2分の1", SozokuData.Texts(first, 1, "KSA020_D_2_C119")[0]);
             Assert.Equal("5", SozokuData.Texts(first, 1, "KSA020_D_1_C15")[0]);
             Assert.Equal("（修正）", SozokuData.Texts(Draw(print, 2), 1, "PRINT_SYUSEI")[0]);
 

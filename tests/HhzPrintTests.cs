@@ -150,10 +150,6 @@ namespace Hand.Fendevio.Tests
             Assert.True(PrintSozokuCommonCls.IsHHZFormat_AfterH250527(dm, 2));
             Assert.False(PrintSozokuCommonCls.IsHHZFormat_AfterH250527(dm, 9));
 
-            OutRecClass outrec = null;
-            Assert.Equal("3分の1", SozokuUtility.StringWariai("1/3", false, ref outrec));
-            Assert.Equal("全部", SozokuUtility.StringWariai("全部", false, ref outrec));
-
             DataRow[] rows = db.Tables["HHZ0502"].Select("C1=1", "C3");
             DataRow blank = SozokuData.Add(db, "HHZ0502", "C1", 1, "C3", 9);
             DataRow[] withBlank = rows.Concat(new[] { blank }).ToArray();

@@ -84,7 +84,7 @@ namespace Hand.Fendevio.Tests
                 list.ShowDirectory(folder.Path);
                 Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(list));
                 Assert.Equal(new[] { "05.03.12", ".." }, Listed(list, "JigyoNendo"));
-                Assert.Equal(new[] { "ソウゾク", "ヤマダ" }, Listed(list, "NameKana"));
+                Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(list, "NameKana"));
             }
         }
 

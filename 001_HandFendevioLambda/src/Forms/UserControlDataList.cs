@@ -94,7 +94,10 @@ namespace Hand.Fendevio.Lambda {
 		private List<DataFile> files = new List<DataFile>();
 		private List<DataFile> shown = new List<DataFile>();
 
-		public DataListColumn NameKana = new DataListColumn("NameKana", "フリガナ", "<NAMEKANA>");
+		/// <summary>
+		/// The file-name column: its text is the file's name.
+		/// </summary>
+		public DataListColumn NameKana = new DataListColumn("NameKana", "ファイル名", null);
 		public DataListColumn SinkokuKind = new DataListColumn("SinkokuKind", "申告区分", "<SINKOKUKIND>");
 		public DataListColumn Memo = new DataListColumn("Memo", "メモ", "<MEMO>");
 		public DataListColumn JigyoNendo = new DataListColumn("JigyoNendo", "事業年度", "");
@@ -187,7 +190,6 @@ namespace Hand.Fendevio.Lambda {
 			this.shown = this.files.FindAll(f => this.SystemFilter.IsMatch(f.Data) && (this.Ban == null || f.Data["BAN"].S == this.Ban));
 			this.listView.BeginUpdate();
 			this.listView.Clear();
-			this.listView.Columns.Add("ファイル名", 180);
 			foreach (DataListColumn column in this.Columns) {
 				if (column.IsUse)
 					this.listView.Columns.Add(column.Caption, 130);
@@ -195,10 +197,9 @@ namespace Hand.Fendevio.Lambda {
 			this.listView.Columns.Add("更新日時", 140);
 			foreach (DataFile file in this.shown) {
 				List<string> texts = new List<string>();
-				texts.Add(Path.GetFileName(file.Path));
 				foreach (DataListColumn column in this.Columns) {
 					if (column.IsUse)
-						texts.Add(column.Expand(file.Data));
+						texts.Add(this.ColumnText(column, file));
 				}
 				texts.Add(file.LastWriteTime.ToString("yyyy/MM/dd HH:mm"));
 				this.listView.Items.Add(new ListViewItem(texts.ToArray()));
@@ -212,12 +213,15 @@ namespace Hand.Fendevio.Lambda {
 			if (this.listView.SelectedIndices.Count == 0)
 				return;
 			DataFile file = this.shown[this.listView.SelectedIndices[0]];
-			this.listViewProperty.Items.Add(new ListViewItem(new string[] { "ファイル名", Path.GetFileName(file.Path) }));
 			foreach (DataListColumn column in this.Columns)
-				this.listViewProperty.Items.Add(new ListViewItem(new string[] { column.Caption, column.Expand(file.Data) }));
+				this.listViewProperty.Items.Add(new ListViewItem(new string[] { column.Caption, this.ColumnText(column, file) }));
 			this.listViewProperty.Items.Add(new ListViewItem(new string[] { "状態", file.Data["STATUS"].S }));
 			this.listViewProperty.Items.Add(new ListViewItem(new string[] { "版", file.Data["BAN"].S }));
 			this.listViewProperty.Items.Add(new ListViewItem(new string[] { "更新日時", file.LastWriteTime.ToString("yyyy/MM/dd HH:mm") }));
+		}
+
+		private string ColumnText(DataListColumn column_, DataFile file_) {
+			return column_ == this.NameKana ? Path.GetFileName(file_.Path) : column_.Expand(file_.Data);
 		}
 
 		public string[] SelectedFiles {
@@ -239,7 +243,7 @@ namespace Hand.Fendevio.Lambda {
 				foreach (string name in new string[] { "FileName", "NameKana", "SinkokuKind", "Memo", "JigyoNendo", "LastWriteTime" })
 					table.Columns.Add(name, typeof(string));
 				foreach (DataFile file in this.shown) {
-					table.Rows.Add(Path.GetFileName(file.Path), this.NameKana.Expand(file.Data), this.SinkokuKind.Expand(file.Data),
+					table.Rows.Add(Path.GetFileName(file.Path), this.ColumnText(this.NameKana, file), this.SinkokuKind.Expand(file.Data),
 						this.Memo.Expand(file.Data), this.JigyoNendo.Expand(file.Data), file.LastWriteTime.ToString("yyyy/MM/dd HH:mm"));
 				}
 				return ds;

@@ -38,7 +38,9 @@ namespace Hand.Fendevio.Sozok25.Com.APP
                 foreach (PropertyInfo property in typeof(TRow).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                 {
                     DataColumn column = Columns.Add(property.Name, property.PropertyType);
-                    if (property.PropertyType != typeof(DateTime))
+                    if (property.PropertyType == typeof(DateTime))
+                        column.DateTimeMode = DataSetDateTime.Unspecified;
+                    else
                         column.DefaultValue = property.PropertyType == typeof(string) ? "" : Activator.CreateInstance(property.PropertyType);
                 }
                 return this;
@@ -462,10 +464,10 @@ namespace Hand.Fendevio.Sozok25.Com.APP
             public int C5 { get { return (int)this["C5"]; } }
             public string C110 { get { return (string)this["C110"]; } }
             public decimal C118 { get { return (decimal)this["C118"]; } }
-            public decimal C119 { get { return (decimal)this["C119"]; } }
-            public decimal C121 { get { return (decimal)this["C121"]; } }
+            public string C119 { get { return (string)this["C119"]; } }
+            public string C121 { get { return (string)this["C121"]; } }
             public decimal C122 { get { return (decimal)this["C122"]; } }
-            public decimal C123 { get { return (decimal)this["C123"]; } }
+            public string C123 { get { return (string)this["C123"]; } }
             public decimal C128 { get { return (decimal)this["C128"]; } }
         }
 
