@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using Hand.Fendevio.Lambda;
@@ -13,14 +15,6 @@ namespace Hand.Fendevio.Tests
 {
     public class FormPrintTests
     {
-        /// <summary>A sample data file, loaded as the program loads a FILE.</summary>
-        private static DB Sample(string file = "sozoku-sample.fdd")
-        {
-            DataManager dm = new DataManager(new DB());
-            dm.Load(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../samples", file));
-            return (DB)dm.T;
-        }
-
         private static DrawClass Draw(SozokuPrintClass print, int index = 0)
         {
             return (DrawClass)print.DrawClasses[index];
@@ -41,15 +35,34 @@ namespace Hand.Fendevio.Tests
         [InlineData("KZDIZ2", 2, "KZDIZ2_D_1_C38", "相続 一郎")]
         public void EachFormPrintsTheSampleRecords(string id, int pages, string field, string firstText)
         {
-            SozokuPrintClass print = new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass(id);
+            SozokuPrintClass print = new PrintSozoku(SozokuData.Sample(), new MessageManager()).CreatePrintClass(id);
             Assert.Equal(pages, print.PageCount);
             Assert.Equal(firstText, SozokuData.Texts(Draw(print), 1, field)[0]);
         }
 
         [Fact]
+        public void APageDrawsItsTextWhereTheLayoutPlacesIt()
+        {
+            DrawClass hhz010 = Draw(new PrintSozoku(SozokuData.Sample(), new MessageManager()).CreatePrintClass("HHZ0KN"));
+            using (Bitmap bitmap = new Bitmap(794, 1123))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                g.PageUnit = GraphicsUnit.Pixel;
+                g.ScaleTransform(g.DpiX / 25.4f, g.DpiY / 25.4f);
+                hhz010.DrawPage(g, 1);
+                // Ink where HHZ010_D_1_C2 lies (15 to 135 mm across, 22 to 28 mm down), none below 150 mm.
+                Func<int, int, int, int, bool> inked = (x0, x1, y0, y1) =>
+                    Enumerable.Range(x0, x1 - x0).Any(x => Enumerable.Range(y0, y1 - y0).Any(y => bitmap.GetPixel(x, y).R < 160));
+                Assert.True(inked(57, 510, 83, 106));
+                Assert.False(inked(0, 794, 567, 1123));
+            }
+        }
+
+        [Fact]
         public void AFormWithNothingToPrintThrowsBeforePrinting()
         {
-            PrintSozoku print = new PrintSozoku(Sample("yamada-2024.fdd"), new MessageManager());
+            PrintSozoku print = new PrintSozoku(SozokuData.Sample("yamada-2024.fdd"), new MessageManager());
             LambdaException e = Assert.Throws<LambdaException>(() => print.Print("KSA030"));
             Assert.Equal("帳票 KSA030 に印刷するページがありません。", e.Message);
         }
@@ -58,7 +71,7 @@ namespace Hand.Fendevio.Tests
         public void ADateKeepsItsDayThroughSaveAndLoad()
         {
             string path = Path.GetTempFileName();
-            new DataManager(Sample()).Save(path);
+            new DataManager(SozokuData.Sample()).Save(path);
             string text = File.ReadAllText(path);
             DB loaded = new DB();
             new DataManager(loaded).Load(path);
@@ -70,7 +83,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void Ksa020PrintsChosenHeirsBreakdownsInOrderThreeAPage()
         {
-            DB db = Sample();
+            DB db = SozokuData.Sample();
             PrintKSA020 print = (PrintKSA020)new PrintSozoku(db, new MessageManager()).CreatePrintClass("KSA020");
             // Heirs 1 and 2 have C92=1; heir 1 has two KSA0201 rows, in C1 then C4 order.
             Assert.Equal(new[] { 1, 1, 2 }, print.DrawClasses.Cast<DrawClass>().Select(d => (int)d.DataRows[0][0]["C2"]));
@@ -93,7 +106,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void Ksa030PrintsHeirsMarkedShuseiAndItsZeroRulesFollowEachHeir()
         {
-            DB db = Sample();
+            DB db = SozokuData.Sample();
             db.Tables["KSA0302"].Rows[0]["C101"] = 5m;
             db.Tables["KSA0302"].Rows[0]["C201"] = 0m;
             db.Tables["KSA0302"].Rows[1]["C101"] = 0m;
@@ -112,7 +125,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void KzyuzoPrintsFiveRowsAPageWithBlankLastLines()
         {
-            SozokuPrintClass print = new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass("KZYUZO");
+            SozokuPrintClass print = new PrintSozoku(SozokuData.Sample(), new MessageManager()).CreatePrintClass("KZYUZO");
             DrawClass draw = Draw(print);
             Assert.Equal(new[] { "適用しない", "適用する", "", "", "" }, SozokuData.Texts(draw, 2, "KZYUZO_D_1_C93"));
             Assert.Equal(new[] { "配偶者", "", "", "", "" }, SozokuData.Texts(draw, 1, "KZYUZO_D_2_C5"));
@@ -123,7 +136,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void KztPagesAddAContinuationPageOnlyWhenOverflowColumnsHoldText()
         {
-            DB db = Sample();
+            DB db = SozokuData.Sample();
             Assert.Equal(new[] { "KZTPS1", "KZTS12", "KZTS13", "KZTS14" },
                 new PrintSozoku(db, new MessageManager()).CreatePrintClass("KZTPS1").DrawClasses.Cast<DrawClass>().Select(d => d.ID));
             DataRow row = db.Tables["KZTPS11"].Rows[0];
@@ -135,7 +148,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void HeigyoDropsTheSecondDecimalZeroAndBlanksZerosOfFilledGroups()
         {
-            DB db = Sample();
+            DB db = SozokuData.Sample();
             DataRow filled = db.Tables["HEIGYO1"].Select("C10=1")[0];
             filled["C201"] = 12.5m;
             filled["C103"] = 0m;
@@ -152,7 +165,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void KzdirsHidesANobodyGroupWhoseCountsAddToZero()
         {
-            DrawClass draw = Draw(new PrintSozoku(Sample(), new MessageManager()).CreatePrintClass("KZDIRS"));
+            DrawClass draw = Draw(new PrintSozoku(SozokuData.Sample(), new MessageManager()).CreatePrintClass("KZDIRS"));
             // Row 1: C42 to C44 add to 1, C46 to C48 to 0, C50 is empty.
             Assert.Single(SozokuData.Texts(draw, 1, "KZDIRS_D_1_C41"));
             Assert.Empty(SozokuData.Texts(draw, 1, "KZDIRS_D_1_C45"));

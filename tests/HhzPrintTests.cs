@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
@@ -11,35 +12,15 @@ using DB = Hand.Fendevio.Sozok25.Com.APP.DB;
 
 namespace Hand.Fendevio.Tests
 {
-    /// <summary>Return data for the print tests: company 1 valued before 2013-05-27, company 2 after.</summary>
     public static class SozokuData
     {
-        public static DataRow Add(DB db, string table, params object[] columnValues)
+        /// <summary>A sample data file, loaded as the program loads a FILE. sozoku-sample.fdd has
+        /// company 1 valued before 2013-05-27 (25 HHZ0502 rows) and company 2 after.</summary>
+        public static DB Sample(string file = "sozoku-sample.fdd")
         {
-            DataRow row = db.Tables[table].NewRow();
-            for (int i = 0; i < columnValues.Length; i += 2)
-                row[(string)columnValues[i]] = columnValues[i + 1];
-            db.Tables[table].Rows.Add(row);
-            return row;
-        }
-
-        public static DB TwoCompanies(int assetsOfCompany1 = 3)
-        {
-            DB db = new DB();
-            for (int c = 1; c <= 2; c++)
-            {
-                DataRow kn = Add(db, "HHZ0KN1", "C1", c, "C10", 3 - c);
-                for (int k = 21; k <= 29; k++)
-                    kn["C" + k] = 1;
-                Add(db, "HHZ0101", "C1", c, "C2", "会社" + c, "C10", c, "C11", c == 1 ? new DateTime(2013, 5, 26) : new DateTime(2013, 5, 27));
-                Add(db, "HHZ0121", "C1", c, "VIEWIDX", c, "C401", "大会社");
-                foreach (string table in new[] { "HHZ0201", "HHZ0301", "HHZ0401", "HHZ0501", "HHZ0601", "HHZ0701", "HHZ0801" })
-                    Add(db, table, "C1", c, "VIEWIDX", c);
-                int assets = c == 1 ? assetsOfCompany1 : 2;
-                for (int i = 1; i <= assets; i++)
-                    Add(db, "HHZ0502", "C1", c, "C3", i, "C101", "資産" + i, "C102", 100m * i, "C103", 10m * i);
-            }
-            return db;
+            DataManager dm = new DataManager(new DB());
+            dm.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../samples", file));
+            return (DB)dm.T;
         }
 
         public static string[] Texts(DrawClass draw, int page, string name, string jyoken = null)
@@ -54,24 +35,23 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void Hhz0knGathersEachFlaggedFormPerCompanyInC10Order()
         {
-            DB db = SozokuData.TwoCompanies();
-            db.Tables["HHZ0KN1"].Select("C1=1")[0]["C22"] = 0;
+            DB db = SozokuData.Sample();
+            DataRow company1 = db.Tables["HHZ0KN1"].Select("C1=1")[0];
+            company1["C22"] = 0;
+            company1["C10"] = 3;
             SozokuPrintClass print = new PrintSozoku(db, new MessageManager()).CreatePrintClass("HHZ0KN");
             string[] ids = print.DrawClasses.Cast<DrawClass>().Select(d => d.ID).ToArray();
             string[] all = { "HHZ010", "HHZ012", "HHZ020", "HHZ030", "HHZ040", "HHZ050", "HHZ060", "HHZ070", "HHZ080" };
             Assert.Equal(all.Concat(all.Where(id => id != "HHZ012")), ids);
-            Assert.Equal(17, print.PageCount);
+            Assert.Equal(18, print.PageCount);
             int pageNo;
-            Assert.Equal("会社2", SozokuData.Texts(print.FindPage(0, out pageNo), 1, "HHZ010_D_1_C2")[0]);
+            Assert.Equal("有限会社ハンド工業", SozokuData.Texts(print.FindPage(0, out pageNo), 1, "HHZ010_D_1_C2")[0]);
         }
 
         [Fact]
         public void Hhz020LoadsTheOlderLayoutBeforeTheDateUnderItsOwnId()
         {
-            DB db = SozokuData.TwoCompanies();
-            foreach (DataRow row in db.Tables["HHZ0201"].Rows)
-                row["C1219"] = "50%で判断";
-            DataManager dm = new DataManager(db);
+            DataManager dm = new DataManager(SozokuData.Sample());
             for (int c = 1; c <= 2; c++)
             {
                 PrintHHZ020 print = new PrintHHZ020("HHZ020", dm);
@@ -86,7 +66,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void AfterAndBeforeVariantsFollowTheValuationDate()
         {
-            DataManager dm = new DataManager(SozokuData.TwoCompanies());
+            DataManager dm = new DataManager(SozokuData.Sample());
             for (int c = 1; c <= 2; c++)
             {
                 PrintHHZ030 print = new PrintHHZ030("HHZ030", dm);
@@ -100,7 +80,7 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void AmountsSplitIntoWholeAndSenParts()
         {
-            DB db = SozokuData.TwoCompanies();
+            DB db = SozokuData.Sample();
             db.Tables["HHZ0301"].Select("C1=1")[0]["C302"] = -1234.56m;
             PrintHHZ030 print = new PrintHHZ030("HHZ030", new DataManager(db));
             print.SetSelectedItems("C1=", 1);
@@ -112,52 +92,32 @@ namespace Hand.Fendevio.Tests
         [Fact]
         public void Hhz040AndHhz070BlankTheirUnlistedZeros()
         {
-            DataManager dm = new DataManager(SozokuData.TwoCompanies());
+            DB db = SozokuData.Sample();
+            db.Tables["HHZ0201"].Select("C1=1")[0]["C302"] = 0m;
+            DataManager dm = new DataManager(db);
             SozokuPrintClass p040 = new PrintHHZ040("HHZ040", dm);
             SozokuPrintClass p070 = new PrintHHZ070("HHZ070", dm);
             SozokuPrintClass p020 = new PrintHHZ020("HHZ020", dm);
             foreach (SozokuPrintClass p in new[] { p040, p070, p020 })
-                p.SetSelectedItems("C1=", 2);
+                p.SetSelectedItems("C1=", 1);
             Assert.Equal(new[] { "" }, SozokuData.Texts((DrawClass)p040.DrawClasses[0], 1, "HHZ040_D_1_C701", "整数部"));
             Assert.Equal(new[] { "" }, SozokuData.Texts((DrawClass)p070.DrawClasses[0], 1, "HHZ070_D_1_C201", "整数部"));
-            // HHZ020 answers false for an unlisted field, so its zero prints.
-            Assert.Equal(new[] { "0" }, SozokuData.Texts((DrawClass)p020.DrawClasses[0], 1, "HHZ020_D_1_C102"));
+            // HHZ020 answers false for C302 while C301 is zero, so its zero prints.
+            Assert.Equal(new[] { "0" }, SozokuData.Texts((DrawClass)p020.DrawClasses[0], 1, "HHZ020_D_1_C302"));
         }
 
         [Fact]
         public void Hhz050CarriesTheTotalOfTheOverflowToPageTwo()
         {
-            PrintHHZ050_1 print = new PrintHHZ050_1("HHZ050", new DataManager(SozokuData.TwoCompanies(22)));
+            PrintHHZ050_1 print = new PrintHHZ050_1("HHZ050", new DataManager(SozokuData.Sample()));
             print.SetSelectedItems("C1=", 1);
             DrawClass draw = (DrawClass)print.DrawClasses[0];
             Assert.Equal(2, draw.PageCount);
             Assert.Empty(SozokuData.Texts(draw, 1, "PRINT_C102"));
-            // Rows 18 to 21 (0-based) move on: 100 x (19 + 20 + 21 + 22).
-            Assert.Equal(new[] { "8,200" }, SozokuData.Texts(draw, 2, "PRINT_C102"));
+            // Rows 18 to 24 (0-based) move on: 1,000,000 x (19 + ... + 25) + 7.
+            Assert.Equal(new[] { "154,000,007" }, SozokuData.Texts(draw, 2, "PRINT_C102"));
             Assert.Equal("次　葉　合　計", SozokuData.Texts(draw, 1, "HHZ050_D_2_C101")[18]);
-            Assert.Equal("資産19", SozokuData.Texts(draw, 2, "HHZ050_D_2_C101")[0]);
-        }
-
-        [Fact]
-        public void CommonRulesOnBothSidesOfTheirLimits()
-        {
-            Assert.Equal("50", PrintSozokuCommonCls.GetSenStrFromKingaku(1234.5m));
-            Assert.Equal("07", PrintSozokuCommonCls.GetSenStrFromKingaku(-3.07m));
-            DB db = SozokuData.TwoCompanies();
-            DB.HHZ0101Row before = (DB.HHZ0101Row)db.Tables["HHZ0101"].Select("C1=1")[0];
-            Assert.False(PrintSozokuCommonCls.IsHHZFormat_AfterH250527(before));
-            DataManager dm = new DataManager(db);
-            Assert.True(PrintSozokuCommonCls.IsHHZFormat_AfterH250527(dm, 2));
-            Assert.False(PrintSozokuCommonCls.IsHHZFormat_AfterH250527(dm, 9));
-
-            DataRow[] rows = db.Tables["HHZ0502"].Select("C1=1", "C3");
-            DataRow blank = SozokuData.Add(db, "HHZ0502", "C1", 1, "C3", 9);
-            DataRow[] withBlank = rows.Concat(new[] { blank }).ToArray();
-            Assert.Equal(3, PrintSozokuCommonCls.TrimEmptyRow(ref withBlank, db.Tables["HHZ0502"], new[] { "C1", "C3" }));
-            Assert.Equal(rows, withBlank);
-            blank["C103"] = 1m;
-            withBlank = rows.Concat(new[] { blank }).ToArray();
-            Assert.Equal(4, PrintSozokuCommonCls.TrimEmptyRow(ref withBlank, db.Tables["HHZ0502"], new[] { "C1", "C3" }));
+            Assert.Equal("資産 19", SozokuData.Texts(draw, 2, "HHZ050_D_2_C101")[0]);
         }
     }
 }

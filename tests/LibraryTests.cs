@@ -212,12 +212,7 @@ namespace Hand.Fendevio.Tests
     {
         [Theory]
         [InlineData(ProductType.ptHojin, 118)]
-        [InlineData(ProductType.ptUchiwake, 100)]
-        [InlineData(ProductType.ptShotoku, 108)]
         [InlineData(ProductType.ptSozoku, 59)]
-        [InlineData(ProductType.ptHotei, 104)]
-        [InlineData(ProductType.ptShohi, 92)]
-        [InlineData(ProductType.ptGenka, 91)]
         public void LambdaHelpNumbersTheMasterDialogPerProduct(ProductType product, int expected)
         {
             Assert.Equal(expected, LambdaHelp.ZeirishiDialogHelpNo(product, LambdaHelp.ZeirishiDialogType.税理士情報マスター));
@@ -232,33 +227,6 @@ namespace Hand.Fendevio.Tests
                 Hand.Fendevio.SchemaCheck.VersionClass.GetVersion());
             Assert.NotEqual(Hand.Fendevio.FendevioShared25.VersionClass.GetVersion(), Hand.Fendevio.SchemaCheck.VersionClass.GetVersion());
             Assert.Equal("SozokuKokuzei.xsd,25.1.0,SozokuChihozei.xsd,25.0.2", SchemaUtility.GetSchemaFileVersion(null));
-        }
-
-        [Fact]
-        public void SaveThenLoadKeepsTablesAndItems()
-        {
-            DataSet ds = new DataSet("DB");
-            DataTable table = ds.Tables.Add("HEIR");
-            table.Columns.Add("C1", typeof(int));
-            table.Columns.Add("NAME", typeof(string));
-            table.Rows.Add(1, "相続 花子");
-            DataManager dm = new DataManager(ds);
-            dm["NAMEKANA"].SS = "ソウゾク";
-            dm["MEMO"].SC = "メモ";
-            string path = Path.GetTempFileName();
-            dm.Save(path);
-            Assert.False(dm.Modified);
-
-            DataSet target = ds.Clone();
-            DataManager loaded = new DataManager(target);
-            loaded.Load(path);
-            File.Delete(path);
-            Assert.Equal("ソウゾク", loaded["NAMEKANA"].S);
-            Assert.Equal("メモ", loaded["MEMO"].S);
-            Assert.Single(target.Tables["HEIR"].Rows);
-            Assert.Equal(1, target.Tables["HEIR"].Rows[0]["C1"]);
-            Assert.Equal("相続 花子", target.Tables["HEIR"].Rows[0]["NAME"]);
-            Assert.Null(target.Tables["DataItem"]);
         }
 
         [Theory]

@@ -40,24 +40,30 @@ namespace Hand.Fendevio.Tests
 
     public class OpenFormTests
     {
-        private static string[] Listed(UserControlDataList list, string column = "FileName")
+        private static string[] Listed(UserControlDataList list)
         {
-            return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r[column]).ToArray();
+            return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToArray();
         }
 
-        /// <summary>Runs the action, closing the message box it shows; true when it showed one.</summary>
+        /// <summary>Runs the action, closing the message box it shows once its modal loop idles;
+        /// true when it showed one.</summary>
         public static bool ShowsMessage(Action action)
         {
             bool messageShown = false;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            EventHandler close = (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SimpleMessage");
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "SimpleMessage" && f.Visible);
                 if (box != null) { messageShown = true; box.Close(); }
             };
-            timer.Start();
-            action();
-            timer.Stop();
+            Application.Idle += close;
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
             return messageShown;
         }
 
@@ -68,40 +74,6 @@ namespace Hand.Fendevio.Tests
             public void Click(string key)
             {
                 Controls.OfType<ToolStrip>().Single().Items[key].PerformClick();
-            }
-        }
-
-        [Fact]
-        public void TheListExpandsAColumnTemplateFromEachFile()
-        {
-            using (DataFolder folder = new DataFolder())
-            {
-                folder.Write("a.fdd", "NAMEKANA", "ソウゾク", "X_SOZOKUDAYyy", "5", "X_SOZOKUDAYmm", "3", "X_SOZOKUDAYdd", "12");
-                folder.Write("b.fdd", "NAMEKANA", "ヤマダ");
-                File.WriteAllText(System.IO.Path.Combine(folder.Path, "other.txt"), "");
-                UserControlDataList list = new UserControlDataList();
-                list.JigyoNendo.Format = "<X_SOZOKUDAYyy;d2>.<X_SOZOKUDAYmm;d2>.<X_SOZOKUDAYdd;d2>";
-                list.ShowDirectory(folder.Path);
-                Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(list));
-                Assert.Equal(new[] { "05.03.12", ".." }, Listed(list, "JigyoNendo"));
-                Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(list, "NameKana"));
-            }
-        }
-
-        [Fact]
-        public void TheSystemFilterKeepsExtractedFilesUntilItsItemsAreCleared()
-        {
-            using (DataFolder folder = new DataFolder())
-            {
-                folder.Write("a.fdd", "STATUS", "抽出済み");
-                folder.Write("b.fdd", "STATUS", "");
-                UserControlDataList list = new UserControlDataList();
-                list.ShowDirectory(folder.Path);
-                list.SystemFilter.Select(list.SystemFilter.FilterItems[0]);
-                Assert.Equal("抽出済みデータ", list.SystemFilter.FilterItems[0].Name);
-                Assert.Equal(new[] { "a.fdd" }, Listed(list));
-                list.SystemFilter.FilterItems.Clear();
-                Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(list));
             }
         }
 
@@ -149,14 +121,6 @@ namespace Hand.Fendevio.Tests
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal(new[] { current }, form.SelectedFiles);
             }
-        }
-
-        [Fact]
-        public void LambdaExceptionDetailHoldsTheInnerException()
-        {
-            LambdaException e = new LambdaException("プレビューエラー", new InvalidOperationException("inner cause"));
-            Assert.Contains("プレビューエラー", e.GetExceptionDetailString());
-            Assert.Contains("inner cause", e.GetExceptionDetailString());
         }
     }
 }

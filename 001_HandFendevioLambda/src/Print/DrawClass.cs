@@ -34,13 +34,11 @@ namespace Hand.Fendevio.Lambda.Print {
 		public int MaxPageNo = 1;
 		public int CurPageNo = 1;
 		public bool IsTest;
-		public bool Landscape;
 
 		public DrawClass(string id_, string printdll_, DataManager dm_) {
 			this.ID = id_;
 			this.dataManager = dm_;
 			XmlElement fyx = LoadLayout(id_, printdll_).DocumentElement;
-			this.Landscape = fyx.GetAttribute("landscape") == "true";
 			Dictionary<string, XmlElement> areas = new Dictionary<string, XmlElement>();
 			foreach (XmlElement area in fyx.GetElementsByTagName("area"))
 				areas[area.GetAttribute("no")] = area;

@@ -98,8 +98,7 @@ namespace Hand.Fendevio.Lambda.Print {
 			if (!this.IsPrint || this.PrintText.Length == 0)
 				return;
 			StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip);
-			format.Alignment = this.FieldName.Align == "right" ? StringAlignment.Far
-				: this.FieldName.Align == "center" ? StringAlignment.Center : StringAlignment.Near;
+			format.Alignment = this.FieldName.Align == "right" ? StringAlignment.Far : StringAlignment.Near;
 			// g_ draws in mm (DrawClass.DrawPage); the size in pt becomes mm.
 			float size = this.FieldName.Size * 25.4f / 72;
 			using (Font font = new Font(family_, size, GraphicsUnit.World)) {

@@ -61,10 +61,6 @@ namespace Hand.Fendevio.Lambda.Print {
 			document.DocumentName = this.id;
 			int index = 0;
 			document.BeginPrint += (sender, e) => index = 0;
-			document.QueryPageSettings += (sender, e) => {
-				int pageNo;
-				e.PageSettings.Landscape = this.FindPage(index, out pageNo).Landscape;
-			};
 			document.PrintPage += (sender, e) => {
 				int pageNo;
 				DrawClass drawClass = this.FindPage(index, out pageNo);

@@ -63,7 +63,6 @@ namespace Hand.Fendevio.Sozok25.Com.APP
         {
             internal HHZ0KN1Row(DataRowBuilder builder) : base(builder) { }
             public int C1 { get { return (int)this["C1"]; } }
-            public string C2 { get { return (string)this["C2"]; } }
             public int C10 { get { return (int)this["C10"]; } }
             public int C21 { get { return (int)this["C21"]; } }
             public int C22 { get { return (int)this["C22"]; } }
@@ -257,7 +256,6 @@ namespace Hand.Fendevio.Sozok25.Com.APP
             public int VIEWIDX { get { return (int)this["VIEWIDX"]; } }
             public bool F1 { get { return (bool)this["F1"]; } }
             public decimal C110 { get { return (decimal)this["C110"]; } }
-            public decimal C210 { get { return (decimal)this["C210"]; } }
         }
 
         public class HHZ0502DataTable : TypedTable<HHZ0502Row> { }
@@ -413,7 +411,6 @@ namespace Hand.Fendevio.Sozok25.Com.APP
             public int C3 { get { return (int)this["C3"]; } }
             public int C4 { get { return (int)this["C4"]; } }
             public string C5 { get { return (string)this["C5"]; } }
-            public decimal C6 { get { return (decimal)this["C6"]; } }
         }
 
         public class KSA0102DataTable : TypedTable<KSA0102Row> { }
