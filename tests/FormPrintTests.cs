@@ -77,7 +77,7 @@ namespace Hand.Fendevio.Tests
             new DataManager(loaded).Load(path);
             File.Delete(path);
             Assert.Contains("<C11>2012-10-01T00:00:00</C11>", text);
-            Assert.Equal(new System.DateTime(2012, 10, 1), ((DB.HHZ0101Row)loaded.Tables["HHZ0101"].Select("C1=1")[0]).C11);
+            Assert.Equal(new DateTime(2012, 10, 1), ((DB.HHZ0101Row)loaded.Tables["HHZ0101"].Select("C1=1")[0]).C11);
         }
 
         [Fact]

@@ -13,7 +13,6 @@ namespace Hand.Fendevio.Sozok25
     public class PrintSozoku
     {
         private DataManager dataManager;
-        private MessageManager messageMan;
 
         /// <summary>
         /// The test pattern instead of the data.
@@ -23,7 +22,6 @@ namespace Hand.Fendevio.Sozok25
         public PrintSozoku(DataSet dataSet_, MessageManager messageMan_)
         {
             this.dataManager = new DataManager(dataSet_);
-            this.messageMan = messageMan_;
         }
 
         /// <summary>
