@@ -25,7 +25,7 @@ namespace Hand.Fendevio.Tests
 
         private static string[] Listed(ConvertForm form)
         {
-            return form.List.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToArray();
+            return form.List.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["NameKana"]).ToArray();
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace Hand.Fendevio.Tests
 
                 // The list's preview prints it as DATLST.
                 DrawClass page = (DrawClass)new PrintSozoku(form.List.DataSet, new MessageManager()).CreatePrintClass("DATLST").DrawClasses[0];
-                Assert.Equal(new[] { "a.fdd", "b.fdd" }, SozokuData.Texts(page, 1, "DATLST_D_1_FileName").Take(2));
+                Assert.Equal(new[] { "a.fdd", "b.fdd" }, SozokuData.Texts(page, 1, "DATLST_D_1_NameKana").Take(2));
             }
         }
 

@@ -42,7 +42,7 @@ namespace Hand.Fendevio.Tests
     {
         private static string[] Listed(UserControlDataList list)
         {
-            return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["FileName"]).ToArray();
+            return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["NameKana"]).ToArray();
         }
 
         /// <summary>Runs the action, closing the message box it shows once its modal loop idles;

@@ -240,10 +240,10 @@ namespace Hand.Fendevio.Lambda {
 			get {
 				DataSet ds = new DataSet();
 				DataTable table = ds.Tables.Add("DATLST1");
-				foreach (string name in new string[] { "FileName", "NameKana", "SinkokuKind", "Memo", "JigyoNendo", "LastWriteTime" })
+				foreach (string name in new string[] { "NameKana", "SinkokuKind", "Memo", "JigyoNendo", "LastWriteTime" })
 					table.Columns.Add(name, typeof(string));
 				foreach (DataFile file in this.shown) {
-					table.Rows.Add(Path.GetFileName(file.Path), this.ColumnText(this.NameKana, file), this.SinkokuKind.Expand(file.Data),
+					table.Rows.Add(this.ColumnText(this.NameKana, file), this.SinkokuKind.Expand(file.Data),
 						this.Memo.Expand(file.Data), this.JigyoNendo.Expand(file.Data), file.LastWriteTime.ToString("yyyy/MM/dd HH:mm"));
 				}
 				return ds;
