@@ -1,4 +1,3 @@
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,11 +22,6 @@ namespace Hand.Fendevio.Tests
             public string Folder { get { return userControlFolderTree.SelectDirectory; } }
         }
 
-        private static string[] Listed(ConvertForm form)
-        {
-            return form.List.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["NameKana"]).ToArray();
-        }
-
         [Fact]
         public void ConvertModeListsEveryFileOfLastYearsFolder()
         {
@@ -44,7 +38,7 @@ namespace Hand.Fendevio.Tests
                 Assert.Equal(new[] { false, false, false, true }, form.List.Columns.Select(c => c.IsUse));
                 Assert.Equal(Old, form.Folder);
                 Assert.Empty(form.List.SystemFilter.FilterItems);
-                Assert.Equal(new[] { "a.fdd", "b.fdd" }, Listed(form));
+                Assert.Equal(new[] { "a.fdd", "b.fdd" }, OpenFormTests.Listed(form.List));
                 Assert.Equal("06.11.03", form.List.DataSet.Tables["DATLST1"].Rows[1]["JigyoNendo"]);
 
                 // The list's preview prints it as DATLST.
@@ -69,7 +63,7 @@ namespace Hand.Fendevio.Tests
                 Assert.True(form.Toolbar.Tools["property"].SharedProps.Visible);
                 Assert.Equal(new[] { false, true, true, true }, form.List.Columns.Select(c => c.IsUse));
                 Assert.Equal(Work, form.Folder);
-                Assert.Equal(new[] { "a.fdd" }, Listed(form));
+                Assert.Equal(new[] { "a.fdd" }, OpenFormTests.Listed(form.List));
 
                 // No list column shows the file name; the property panel of the chosen file does.
                 ListView[] views = form.List.Controls.OfType<ListView>().ToArray();

@@ -40,7 +40,7 @@ namespace Hand.Fendevio.Tests
 
     public class OpenFormTests
     {
-        private static string[] Listed(UserControlDataList list)
+        internal static string[] Listed(UserControlDataList list)
         {
             return list.DataSet.Tables["DATLST1"].Rows.Cast<DataRow>().Select(r => (string)r["NameKana"]).ToArray();
         }
