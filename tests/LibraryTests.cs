@@ -36,6 +36,7 @@ namespace Hand.Fendevio.Tests
             Assert.False(item.B);
             Assert.Equal(0M, item.C);
             Assert.Equal(DateTime.MinValue, item.DT);
+            Assert.Null(item.G);
             item.SS = "1,234";
             Assert.Equal(1234, item.I);
             Assert.Throws<FormatException>(() => item.B);

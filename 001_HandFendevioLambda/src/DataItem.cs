@@ -252,8 +252,10 @@ namespace Hand.Fendevio.Lambda {
 			get {
 				try {
 					ImageConverter ic = new ImageConverter();
-					// data is expected to hold the image bytes as Base64 text. Any other text
-					// throws FormatException.
+					// data is expected to hold the image bytes as Base64 text; empty text reads as
+					// no image. Any other text throws FormatException.
+					if (string.IsNullOrEmpty(data))
+						return null;
 					byte[] byteAry = (byte[])System.Convert.FromBase64String(this.data);
 					return (Image)ic.ConvertFrom(byteAry);
 				}

@@ -15,6 +15,8 @@ namespace Hand.Fendevio.Lambda {
 		private bool _connected = false;
 		private int _instance_id;
 		private IntPtr _conversation_handle;
+		// Held for the instance's life: native code calls it until Uninitialize.
+		private Ddeml.DdeCallback _callback;
 
 		public DdeClient() {
 		}
@@ -24,10 +26,10 @@ namespace Hand.Fendevio.Lambda {
 
 		public void Initialize(int afCmd) {
 			int id = 0;
-			Ddeml.DdeCallback callback = new Ddeml.DdeCallback(_dde_call_back);
+			_callback = new Ddeml.DdeCallback(_dde_call_back);
 			Ddeml.DdeInitialize(
 				ref id,
-				callback,
+				_callback,
 				afCmd,
 				0
 			);
@@ -89,7 +91,7 @@ namespace Hand.Fendevio.Lambda {
 			int result = 0;
 			IntPtr r = Ddeml.DdeClientTransaction(
 				data,
-				data.Length + 1,
+				data.Length,
 				_conversation_handle,
 				IntPtr.Zero,
 				Ddeml.CF_TEXT,
