@@ -45,7 +45,7 @@ namespace Hand.Fendevio.Sozok25
             // ●父子関係が必要なテーブルはここで記述
             SetSelectedItems_Append(columnName_, value_, "C10", "HHZ0101", (SozokuDrawClass)this.drawClasses[0]);
             // The order of these calls fixes the DataRows indexes. HHZ0101 becomes DataRows[1],
-            // and HHZ0121, matched by VIEWIDX, becomes DataRows[2]. Zero reads both at recno_.
+            // and HHZ0121, matched by VIEWIDX, becomes DataRows[2]. Zero reads HHZ0121 at recno_.
             SetSelectedItems_Append(columnName_, value_, "VIEWIDX", "HHZ0121", (SozokuDrawClass)this.drawClasses[0]);
 
         }
@@ -275,9 +275,8 @@ namespace Hand.Fendevio.Sozok25
                     case "HHZ030_D_1_C523":
                     case "HHZ030_D_1_C541":
                     case "HHZ030_D_1_C660":
-                        // Here the HHZ0101 row is read at recno_, not at 0. The field is zero when
-                        // either C210 or C310 is 0.
-                        row3 = (DB.HHZ0101Row)DataRows[1][recno_];
+                        // The single HHZ0101 row. The field is zero when either C210 or C310 is 0.
+                        row3 = (DB.HHZ0101Row)DataRows[1][0];
                         if (row3.C210 == 0 || row3.C310 == 0) return true;
                         break;
 

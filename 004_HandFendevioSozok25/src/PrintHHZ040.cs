@@ -175,9 +175,8 @@ namespace Hand.Fendevio.Sozok25
 
                 // 該当行
                 DB.HHZ0401Row row1 = (DB.HHZ0401Row)DataRows[0][recno_];
-                // The HHZ0101 parent row is read at recno_. Its C42 drives the main-rule cases
-                // below.
-                DB.HHZ0101Row row2 = (DB.HHZ0101Row)DataRows[1][recno_];
+                // The single HHZ0101 parent row. Its C42 drives the main-rule cases below.
+                DB.HHZ0101Row row2 = (DB.HHZ0101Row)DataRows[1][0];
 
                 switch (fieldname_.ToString())
                 {

@@ -261,8 +261,8 @@ namespace Hand.Fendevio.Sozok25
                     case "HHZ060_D_1_C541":
                     case "HHZ060_D_1_C660":
                         // True when either C210 or C310 of HHZ0101 is zero, except for the
-                        // category 開業前又は休業中の会社. This case reads HHZ0101 at recno_, not at index 0.
-                        DB.HHZ0101Row rowHHZ0101 = (DB.HHZ0101Row)DataRows[1][recno_];
+                        // category 開業前又は休業中の会社. HHZ0101 holds the single parent row.
+                        DB.HHZ0101Row rowHHZ0101 = (DB.HHZ0101Row)DataRows[1][0];
                         if (rowHHZ0101.C210 == 0 || rowHHZ0101.C310 == 0)
                         {
                             if (rowHHZ0201.C800 != "開業前又は休業中の会社")

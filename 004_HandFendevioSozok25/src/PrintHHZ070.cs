@@ -153,17 +153,17 @@ namespace Hand.Fendevio.Sozok25
                             return true;
                         }
                         break;
-                    // These fields also require C42 of the HHZ0101 row at recno_ to be 1.
+                    // These fields also require C42 of the single HHZ0101 row to be 1.
                     case "HHZ070_D_1_C541":
                     case "HHZ070_D_1_C561":
-                        if (row.C501 != 0 && ((DB.HHZ0101Row)DataRows[1][recno_]).C42 == 1)
+                        if (row.C501 != 0 && ((DB.HHZ0101Row)DataRows[1][0]).C42 == 1)
                         {
                             return true;
                         }
                         break;
                     case "HHZ070_D_1_C641":
                     case "HHZ070_D_1_C661":
-                        if (row.C601 != 0 && ((DB.HHZ0101Row)DataRows[1][recno_]).C42 == 1)
+                        if (row.C601 != 0 && ((DB.HHZ0101Row)DataRows[1][0]).C42 == 1)
                         {
                             return true;
                         }

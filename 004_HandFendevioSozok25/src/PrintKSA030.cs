@@ -223,6 +223,7 @@ namespace Hand.Fendevio.Sozok25
                                     KSA020_D_2_C110_Exists_ByC2C3 = (dm_.T.Tables["KSA0202"].Select("C2=" + C2.ToString() + " AND C3=" + C3.ToString() + " AND C110<>''").Length > 0);
                                 }
                             }
+                            RecNo = recno_;
                         }
 
                         if (fieldname_.ToString() != "KSA030_D_2_C101" && ((DB.KSA0302Row)DataRows[1][recno_]).C101 != 0)
@@ -232,9 +233,6 @@ namespace Hand.Fendevio.Sozok25
                         #endregion
                         break;
                     default:
-                        // RecNo is updated only for fields outside the listed cases. The D_2 check
-                        // above compares recno_ against the last such field's record.
-                        RecNo = recno_;
                         break;
                 }
                 return false;
