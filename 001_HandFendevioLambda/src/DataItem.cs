@@ -251,11 +251,11 @@ namespace Hand.Fendevio.Lambda {
 		public Image G {
 			get {
 				try {
-					ImageConverter ic = new ImageConverter();
 					// data is expected to hold the image bytes as Base64 text; empty text reads as
 					// no image. Any other text throws FormatException.
 					if (string.IsNullOrEmpty(data))
 						return null;
+					ImageConverter ic = new ImageConverter();
 					byte[] byteAry = (byte[])System.Convert.FromBase64String(this.data);
 					return (Image)ic.ConvertFrom(byteAry);
 				}
